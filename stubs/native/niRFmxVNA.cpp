@@ -372,10 +372,12 @@ namespace
 
     Row MeasureSParameter(const Signal& signal, const std::string& place, const std::vector<double>& frequencies)
     {
+        std::string receiverPort = Read(signal, place, SParamsReceiverPort).text;
+        std::string sourcePort = Read(signal, place, SParamsSourcePort).text;
         std::vector<std::complex<double>> values;
         for (double frequency : frequencies)
         {
-            values.push_back(Device(Read(signal, place, SParamsReceiverPort).text, Read(signal, place, SParamsSourcePort).text, frequency));
+            values.push_back(Device(receiverPort, sourcePort, frequency));
         }
         bool linear = Read(signal, place, SParamsMagnitudeUnits).i32 != 0;
         return MakeRow(values, Read(signal, place, SParamsFormat).i32, Read(signal, place, SParamsPhaseTraceType).i32,
@@ -387,12 +389,12 @@ namespace
     {
         std::string receiverPort = Read(signal, place, WavesReceiverPort).text;
         std::string sourcePort = Read(signal, place, WavesSourcePort).text;
-        double power = 1e-3 * std::pow(10.0, Read(signal, "port::" + sourcePort, PowerLevel).f64 / 10.0);
+        bool reference = Read(signal, place, WavesReceiver).i32 == kReferenceReceiver;
+        std::complex<double> stimulus = std::sqrt(1e-3 * std::pow(10.0, Read(signal, "port::" + sourcePort, PowerLevel).f64 / 10.0));
         std::vector<std::complex<double>> values;
         for (double frequency : frequencies)
         {
-            std::complex<double> stimulus = std::sqrt(power);
-            values.push_back(Read(signal, place, WavesReceiver).i32 == kReferenceReceiver ? stimulus : stimulus * Device(receiverPort, sourcePort, frequency));
+            values.push_back(reference ? stimulus : stimulus * Device(receiverPort, sourcePort, frequency));
         }
         int32_t units = Read(signal, place, WavesMagnitudeUnits).i32;
         return MakeRow(values, Read(signal, place, WavesFormat).i32, Read(signal, place, WavesPhaseTraceType).i32,
