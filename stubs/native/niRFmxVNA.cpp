@@ -200,6 +200,11 @@ namespace
         return code;
     }
 
+    int FailInvalidSession(intptr_t handle)
+    {
+        return Fail(handle, kInvalidSession, "The instrument handle is not an open session.");
+    }
+
     Signal NewSignal()
     {
         Signal signal;
@@ -243,7 +248,7 @@ namespace
         auto session = gSessions.find(handle);
         if (session == gSessions.end())
         {
-            return Fail(handle, kInvalidSession, "The instrument handle is not an open session.");
+            return FailInvalidSession(handle);
         }
         return body(session->second);
     }
@@ -273,14 +278,15 @@ namespace
         return value != signal.settings.end() ? value->second : kProperties.at(id).defaultValue;
     }
 
-    int CheckProperty(intptr_t handle, int id, Type type)
+    // An unknown ID fails; so does a known one of another type, when a type is given.
+    int CheckProperty(intptr_t handle, int id, std::optional<Type> type)
     {
         auto property = kProperties.find(id);
         if (property == kProperties.end())
         {
             return Fail(handle, kUnknownAttribute, "The attribute ID " + std::to_string(id) + " is not known.");
         }
-        if (property->second.type != type)
+        if (type && property->second.type != *type)
         {
             return Fail(handle, kAttributeType, "The attribute ID " + std::to_string(id) + " is of another type.");
         }
@@ -525,12 +531,12 @@ extern "C"
     int32_t RFmxVNA_ResetAttribute(intptr_t instrumentHandle, const char* selectorString, int32_t attributeIdentifier)
     {
         return OnSignal(instrumentHandle, selectorString, [&](Session&, Signal& signal, const Selector& selector) {
-            if (!kProperties.count(attributeIdentifier))
+            int status = CheckProperty(instrumentHandle, attributeIdentifier, std::nullopt);
+            if (status == kSuccess)
             {
-                return Fail(instrumentHandle, kUnknownAttribute, "The attribute ID " + std::to_string(attributeIdentifier) + " is not known.");
+                signal.settings.erase({selector.place, attributeIdentifier});
             }
-            signal.settings.erase({selector.place, attributeIdentifier});
-            return kSuccess;
+            return status;
         });
     }
 
@@ -593,7 +599,7 @@ extern "C"
         auto session = gSessions.find(instrumentHandle);
         if (instrumentHandle != 0 && session == gSessions.end())
         {
-            return Fail(instrumentHandle, kInvalidSession, "The instrument handle is not an open session.");
+            return FailInvalidSession(instrumentHandle);
         }
         Error& error = session != gSessions.end() ? session->second.error : gNullSessionError;
         *errorCode = error.code;
