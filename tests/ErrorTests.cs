@@ -11,9 +11,9 @@ namespace VnaMX.Tests
         {
             Assert.Throws<RFmxException>(() => Vna.WaitForMeasurementComplete("", 10));
 
-            Vna.GetError(out int errorCode, out string description);
+            int status = Vna.GetError(out int errorCode, out string description);
             Vna.GetErrorString(-1074118656, out string text);
-            Assert.Equal((0, ""), (errorCode, description));
+            Assert.Equal((0, 0, ""), (status, errorCode, description));
             Assert.Equal("The argument is invalid.", text);
         }
 

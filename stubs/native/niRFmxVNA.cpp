@@ -608,7 +608,9 @@ extern "C"
         {
             error = Error();
         }
-        return status;
+        // With no error pending the call succeeds, as the library's GetError doc says, rather
+        // than reporting the size of an empty description.
+        return *errorCode == 0 ? kSuccess : status;
     }
 
     int32_t RFmxVNA_GetErrorString(intptr_t instrumentHandle, int32_t errorCode, int32_t errorDescriptionBufferSize, char* errorDescription)
