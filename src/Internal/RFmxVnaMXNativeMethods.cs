@@ -15,8 +15,7 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
     internal static class RFmxVnaMXNativeMethods
     {
         /// <summary>
-        /// Later imports spell the library name out instead of using this constant, so renaming the
-        /// library means changing both.
+        /// The driver library that every import below binds to.
         /// </summary>
         private const String NativeDllName = "niRFmxVNA.dll";
 
@@ -63,87 +62,87 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
         [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_GetError(RFmxInstrMXHandle instrumentHandle, out int errorCode, int errorDescriptionBufferSize, StringBuilder errorDescription);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_GetErrorString(RFmxInstrMXHandle instrumentHandle, int errorCode, int errorDescriptionBufferSize, StringBuilder errorDescription);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_AbortMeasurements(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalibrationInitiate(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalibrationAcquire(RFmxInstrMXHandle instrumentHandle, String selectorString, double timeout);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalibrationAbort(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalibrationSave(RFmxInstrMXHandle instrumentHandle, String selectorString, String calsetName);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalsetLoadFromFile(RFmxInstrMXHandle instrumentHandle, String selectorString, String calsetName, String calsetFilePath);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CalsetSaveToFile(RFmxInstrMXHandle instrumentHandle, String selectorString, String calsetName, String calsetFilePath);
         
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CheckMeasurementStatus(RFmxInstrMXHandle instrumentHandle, String selectorString, out int isDone);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_ClearAllNamedResults(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_ClearNamedResult(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_Commit(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CreateSignalConfiguration(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_GetVECMInstanceHandle(RFmxInstrMXHandle instrumentHandle, String selectorString, out Int64 vecmInstanceHandle);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_Initiate(RFmxInstrMXHandle instrumentHandle, String selectorString, String resultName);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_ResetToDefault(RFmxInstrMXHandle instrumentHandle, String selectorString);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_SelectMeasurements(RFmxInstrMXHandle instrumentHandle, String selectorString, int measurement, Int32 enableAllTraces);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_WaitForMeasurementComplete(RFmxInstrMXHandle instrumentHandle, String selectorString, Double timeout);
 
         /// <summary>
         /// The [Out] attribute makes the marshaler copy the driver-written elements back into the
         /// managed array after the call.
         /// </summary>
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_SParamsFetchRealData(RFmxInstrMXHandle instrumentHandle, String selectorString, Double timeout, [Out]float[] realData, int arraySize, out int actualArraySize);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_SParamsFetchComplexData(RFmxInstrMXHandle instrumentHandle, String selectorString, double timeout, [Out]ComplexSingle[] complexData, int arraySize, out int actualArraySize);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_WavesFetchRealData(RFmxInstrMXHandle instrumentHandle, String selectorString, double timeout, [Out]float[] realData, int arraySize, out int actualArraySize);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_WavesFetchComplexData(RFmxInstrMXHandle instrumentHandle, String selectorString, double timeout, [Out]ComplexSingle[] complexData, int arraySize, out int actualArraySize);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_ResetAttribute(RFmxInstrMXHandle instrumentHandle, String selectorString, int attributeIdentifier);
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_GetAllNamedResultNames(RFmxInstrMXHandle instrumentHandle, String selectorString, StringBuilder resultNames, int resultNamesBufferSize, out int actualResultNamesSize, out int defaultResultExists);
 
         /// <summary>
         /// EntryPoint repeats the method name, so renaming this method does not change which export
         /// is bound.
         /// </summary>
-        [DllImport("niRFmxVNA.dll", EntryPoint = "RFmxVNA_CfgCorrectionPortSubset", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, EntryPoint = "RFmxVNA_CfgCorrectionPortSubset", CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_CfgCorrectionPortSubset(RFmxInstrMXHandle instrumentHandle, String selectorString, String portSubset);
         #endregion
         /// <summary>
@@ -275,7 +274,7 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
             return RFmxVNA_SParamsCfgSParameter(instrumentHandle, selectorString, sParameter);
         }
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_SParamsCfgSParameter(RFmxInstrMXHandle instrumentHandle, string selectorString, string sParameter);
 
         internal static int WavesConfigureWave(RFmxInstrMXHandle instrumentHandle, string selectorString, string wave)
@@ -283,7 +282,7 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
             return RFmxVNA_WavesCfgWave(instrumentHandle, selectorString, wave);
         }
 
-        [DllImport("niRFmxVNA.dll", CallingConvention = CallingConvention.StdCall)]
+        [DllImport(NativeDllName, CallingConvention = CallingConvention.StdCall)]
         private static extern int RFmxVNA_WavesCfgWave(RFmxInstrMXHandle instrumentHandle, string selectorString, string wave);
 
         internal static int AbortMeasurements(RFmxInstrMXHandle instrumentHandle, String selectorString)
