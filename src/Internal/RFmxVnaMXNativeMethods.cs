@@ -325,11 +325,9 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
         /// </summary>
         internal static int CheckMeasurementStatus(RFmxInstrMXHandle instrumentHandle, String selectorString, out bool isDone)
         {
-            int errorCode;
-            // The out variable named errorCode holds the done flag, not a status; the status is
-            // returnCode.
-            var returnCode = RFmxVNA_CheckMeasurementStatus(instrumentHandle, selectorString, out errorCode);
-            isDone = Convert.ToBoolean(errorCode);
+            int isDoneNI;
+            var returnCode = RFmxVNA_CheckMeasurementStatus(instrumentHandle, selectorString, out isDoneNI);
+            isDone = Convert.ToBoolean(isDoneNI);
             return returnCode;
         }
 
