@@ -94,9 +94,7 @@ namespace NationalInstruments.RFmx.VnaMX.Internal
         /// <returns>int</returns>
         internal int CloneSignalConfiguration(string oldSignalName, string newSignalName)
         {
-            Int32 status = 0;
-            status = TestForError(RFmxVnaMXNativeMethods.CloneSignalConfiguration(InstrHandle, oldSignalName, newSignalName));
-            return status;
+            return TestForError(RFmxVnaMXNativeMethods.CloneSignalConfiguration(InstrHandle, oldSignalName, newSignalName));
         }
 
         internal int GetAttributeF64(string selectorString, int attributeID, out double attrVal)
